@@ -1,0 +1,9 @@
+namespace DangerZone
+{
+    public class Gameplay
+    {
+        public static int score = 0;
+        public static bool started;
+        public static bool paused;
+    }
+}
