@@ -28,6 +28,26 @@ namespace DangerZone
             ui.renderUserInterface(0);
         }
 
+        // A click starts play, or continues it while paused.
+        protected override void OnMouseClick(MouseEventArgs e)
+        {
+            if (!Gameplay.started)
+                Gameplay.start();
+            else if (Gameplay.paused)
+                Gameplay.resume();
+        }
+
+        // Esc pauses play, and quits while paused.
+        protected override void OnKeyDown(KeyEventArgs e)
+        {
+            if (e.KeyCode != Keys.Escape || !Gameplay.started)
+                return;
+            if (Gameplay.paused)
+                Close();
+            else
+                Gameplay.pause();
+        }
+
         [STAThread]
         static void Main()
         {

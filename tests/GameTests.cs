@@ -1,4 +1,5 @@
 using System.Drawing;
+using System.Threading;
 using Xunit;
 
 namespace DangerZone.Tests
@@ -66,6 +67,22 @@ namespace DangerZone.Tests
                 Rank.setRankAddOn(score);
                 Assert.Equal(shown, Rank.Rankz + Rank.RankAddOn);
             }
+        }
+
+        [Fact]
+        public void startPauseAndResumeTheTimer()
+        {
+            Gameplay.start();
+            Thread.Sleep(20);
+            Gameplay.pause();
+            long held = UI.stopwatch.ElapsedMilliseconds;
+            Thread.Sleep(20);
+            Assert.True(Gameplay.paused);
+            Assert.Equal(held, UI.stopwatch.ElapsedMilliseconds);
+            Gameplay.resume();
+            Thread.Sleep(20);
+            Assert.False(Gameplay.paused);
+            Assert.True(UI.stopwatch.ElapsedMilliseconds > held);
         }
     }
 }
