@@ -23,12 +23,16 @@ namespace DangerZone
         public static Image pause;
         public static Image color;
         public static Stopwatch stopwatch;
+        static Font font28 = new Font("Arial", 28, FontStyle.Regular);
+        static Font font20 = new Font("Arial", 20, FontStyle.Regular);
 
         /// <summary>
         /// Every new UI replaces the shared static images. The HP bar colour starts green.
         /// </summary>
         public UI()
         {
+            foreach (Image image in new[] { HP, shield, outline, exp, green, yellow, red, armor, score, time, rank, dark, pause })
+                image?.Dispose();
             HP = new Bitmap(Resources.hp);
             shield = new Bitmap(Resources.shield);
             outline = new Bitmap(Resources.outline);
@@ -48,40 +52,40 @@ namespace DangerZone
         public void renderUserInterface(long startTime)
         {
             Game.graphics.DrawImage(score, 20, 4);
-            Game.graphics.DrawString("" + Gameplay.score, new Font("Arial", 28, FontStyle.Regular), SystemBrushes.WindowText, 130, 12);
+            Game.graphics.DrawString("" + Gameplay.score, font28, SystemBrushes.WindowText, 130, 12);
 
             // The rank is recomputed from the score every frame before it is drawn.
             Rank.setRank(Gameplay.score);
             Rank.setRankAddOn(Gameplay.score);
             Game.graphics.DrawImage(rank, 630, 16);
-            Game.graphics.DrawString(Rank.Rankz + Rank.RankAddOn, new Font("Arial", 28, FontStyle.Regular), SystemBrushes.WindowText, 720, 12);
+            Game.graphics.DrawString(Rank.Rankz + Rank.RankAddOn, font28, SystemBrushes.WindowText, 720, 12);
 
             Game.graphics.DrawImage(time, 430, 430);
             // Before play starts the timer reads zero instead of the stopwatch.
             if(Gameplay.started)
             {
                 String timez = getFormattedTimeFromMilliSecond(stopwatch.ElapsedMilliseconds);
-                Game.graphics.DrawString(timez, new Font("Arial", 28, FontStyle.Regular), SystemBrushes.WindowText, 610, 424);
+                Game.graphics.DrawString(timez, font28, SystemBrushes.WindowText, 610, 424);
             }
             else
             {
-                Game.graphics.DrawString("00:00:000", new Font("Arial", 28, FontStyle.Regular), SystemBrushes.WindowText, 610, 424);
+                Game.graphics.DrawString("00:00:000", font28, SystemBrushes.WindowText, 610, 424);
             }
 
             showHP();
 
             if (Player.armor > 0)
             {
-                Game.graphics.DrawString(Player.armor + "/50", new Font("Arial", 20, FontStyle.Regular), SystemBrushes.WindowText, 100, 430);
+                Game.graphics.DrawString(Player.armor + "/50", font20, SystemBrushes.WindowText, 100, 430);
             }
             else
             {
-                Game.graphics.DrawString(Player.HP + "/100", new Font("Arial", 20, FontStyle.Regular), SystemBrushes.WindowText, 100, 430);
+                Game.graphics.DrawString(Player.HP + "/100", font20, SystemBrushes.WindowText, 100, 430);
             }
             if (Gameplay.paused)
             {
-                Game.graphics.DrawString("Hit esc again to quit", new Font("Arial", 20, FontStyle.Regular), SystemBrushes.WindowText, 270, 160);
-                Game.graphics.DrawString("or click to continue playing", new Font("Arial", 20, FontStyle.Regular), SystemBrushes.WindowText, 240, 200);
+                Game.graphics.DrawString("Hit esc again to quit", font20, SystemBrushes.WindowText, 270, 160);
+                Game.graphics.DrawString("or click to continue playing", font20, SystemBrushes.WindowText, 240, 200);
                 Game.graphics.DrawImage(dark, 0, 0);
                 Game.graphics.DrawImage(pause, 200, 80);
             }
